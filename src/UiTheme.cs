@@ -1,0 +1,14 @@
+namespace DeepL.ViewModels.Statistics
+{
+    enum UiTheme
+    {
+        Undefined,
+        Light,
+        Dark
+    }
+
+    interface IUiThemeProvider
+    {
+        UiTheme UiTheme { get; }
+    }
+}
