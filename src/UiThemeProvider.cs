@@ -32,8 +32,7 @@ namespace DeepL.Views.Statistics
             try
             {
                 var registryKey = themeKeyInfo.OpenKey();
-                static bool predicate(IRegistryKey? x) => x != null;
-                var theme       = predicate(registryKey) ? registryKey?.GetValue("AppsUseLightTheme") : null;
+                var theme       = registryKey?.GetValue("AppsUseLightTheme");
                 // Only an int value maps to a theme: 1 means Light and any other int means Dark. A
                 // missing value or a value of another type gives Undefined.
                 if (theme is int isLightOut)
