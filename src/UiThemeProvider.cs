@@ -35,8 +35,8 @@ namespace DeepL.Views.Statistics
                 var theme       = registryKey?.GetValue("AppsUseLightTheme");
                 // Only an int value maps to a theme: 1 means Light and any other int means Dark. A
                 // missing value or a value of another type gives Undefined.
-                if (theme is int isLightOut)
-                    return isLightOut == 1 ? UiTheme.Light : UiTheme.Dark;
+                if (theme is int appsUseLightTheme)
+                    return appsUseLightTheme == 1 ? UiTheme.Light : UiTheme.Dark;
                 return UiTheme.Undefined;
             }
             catch (Exception exception)
